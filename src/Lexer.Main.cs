@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Runtime.Serialization;
 using System.Text;
 using App.Lexing;
@@ -103,6 +104,157 @@ public static partial class Lexer
     /// reaches it.
     /// </summary>
     public static T _fslex_dummy<T>() { while (true) { } }
+
+    // A brace read just after buffered text: the text is returned first, the brace on the next call
+    static Parser.token pendingBrace;
+
+    static Parser.token brace_after_text(Func<string, Parser.token> text, Parser.token brace)
+    {
+        if (buff.Length == 0) return brace;
+        pendingBrace = brace;
+        return text(fetch_buff());
+    }
+
+    static string unexpected(LexBuffer<char> lexbuf)
+    {
+        return $"unexpected character '{lexeme(lexbuf)}' at line {lexbuf.StartPos.pos_lnum + 1}, column {lexbuf.StartPos.pos_cnum + 1}";
+    }
+
+    /// <summary>
+    /// The lexer's entry: hands back a brace held behind its text, or else runs the rule of the
+    /// current mode.
+    /// </summary>
+    public static Parser.token token(LexBuffer<char> lexbuf)
+    {
+        if (pendingBrace != null)
+        {
+            var brace = pendingBrace;
+            pendingBrace = null;
+            return brace;
+        }
+        switch (_fslex_tables.Interpret(64, lexbuf))
+        {
+            case 0:
+                if (context.mode.Equals(LexerMode.TextMode)) return read_text(lexbuf);
+                if (context.mode.Equals(LexerMode.ArgumentMode)) return read_argument(lexbuf);
+                return read_command(lexbuf);
+            default: throw new Exception("token");
+        }
+    }
+
+    // Document text and block bodies: text is collected in the buffer until a command, a brace or
+    // the end of input
+    public static Parser.token read_text(LexBuffer<char> lexbuf)
+    {
+        while (true)
+        {
+            switch (_fslex_tables.Interpret(51, lexbuf))
+            {
+                case 0:
+                    add_buff(lexeme(lexbuf));
+                    continue;
+                case 1:
+                    newline(lexbuf);
+                    add_buff(lexeme(lexbuf));
+                    continue;
+                case 2:
+                    return read_line_comment(lexbuf);
+                case 3:
+                    return read_range_comment(lexbuf);
+                case 4:
+                    add_buff(lexeme(lexbuf));
+                    continue;
+                case 5:
+                    context.mode = LexerMode.BlockMode;
+                    return buff.Length > 0 ? Parser.token.NewTEXT(fetch_buff()) : token(lexbuf);
+                case 6:
+                    context.mode = LexerMode.InlineMode;
+                    return buff.Length > 0 ? Parser.token.NewTEXT(fetch_buff()) : token(lexbuf);
+                case 7:
+                    open_curl();
+                    return brace_after_text(Parser.token.NewTEXT, Parser.token.LCURL);
+                case 8:
+                    close_curl();
+                    return brace_after_text(Parser.token.NewLAST_TEXT, Parser.token.RCURL);
+                case 9:
+                    return buff.Length > 0 ? Parser.token.NewLAST_TEXT(fetch_buff()) : Parser.token.EOF;
+                default: throw new Exception("read_text");
+            }
+        }
+    }
+
+    // Just after '@' or '$': the command's name, then the parenthesis that opens its arguments
+    public static Parser.token read_command(LexBuffer<char> lexbuf)
+    {
+        switch (_fslex_tables.Interpret(45, lexbuf))
+        {
+            case 0:
+                return context.mode.Equals(LexerMode.BlockMode)
+                    ? Parser.token.NewBLOCK_IDENT(lexeme(lexbuf))
+                    : Parser.token.NewINLINE_IDENT(lexeme(lexbuf));
+            case 1:
+                open_paren();
+                context.mode = LexerMode.ArgumentMode;
+                return Parser.token.LPAREN;
+            case 2:
+                return Parser.token.EOF;
+            case 3:
+                throw new SyntaxError(unexpected(lexbuf));
+            default: throw new Exception("read_command");
+        }
+    }
+
+    // Inside a command's parentheses; the closing one at depth 0 goes back to text
+    public static Parser.token read_argument(LexBuffer<char> lexbuf)
+    {
+        while (true)
+        {
+            switch (_fslex_tables.Interpret(16, lexbuf))
+            {
+                case 0:
+                    continue;
+                case 1:
+                    newline(lexbuf);
+                    continue;
+                case 2:
+                    return read_line_comment(lexbuf);
+                case 3:
+                    return read_range_comment(lexbuf);
+                case 4:
+                    return read_string("\"", "", lexbuf);
+                case 5:
+                    return read_string("'", "", lexbuf);
+                case 6:
+                    return Parser.token.NewINT(int.Parse(lexeme(lexbuf), CultureInfo.InvariantCulture));
+                case 7:
+                    return Parser.token.NewFLOAT(double.Parse(lexeme(lexbuf), CultureInfo.InvariantCulture));
+                case 8:
+                    return Parser.token.NewIDENT(lexeme(lexbuf));
+                case 9:
+                    open_paren();
+                    return Parser.token.LPAREN;
+                case 10:
+                    close_paren();
+                    if (context.parenOpen == 0) context.mode = LexerMode.TextMode;
+                    return Parser.token.RPAREN;
+                case 11:
+                    open_curl();
+                    return Parser.token.LCURL;
+                case 12:
+                    close_curl();
+                    return Parser.token.RCURL;
+                case 13: return Parser.token.LBRACKET;
+                case 14: return Parser.token.RBRACKET;
+                case 15: return Parser.token.COMMA;
+                case 16: return Parser.token.COLON;
+                case 17: return Parser.token.MINUS;
+                case 18: return Parser.token.EOF;
+                case 19:
+                    throw new SyntaxError(unexpected(lexbuf));
+                default: throw new Exception("read_argument");
+            }
+        }
+    }
 
     // In text mode, adds the comment's lexeme to the scratch buffer
     public static Parser.token read_line_comment(LexBuffer<char> lexbuf)

@@ -6,7 +6,7 @@ using FSharp.Text.Lexing;
 using FSharp.Text.Parsing;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
-using TypeNovel.Lib.Types;
+using static TypeNovel.Lib.Types;
 
 [CompilationMapping(SourceConstructFlags.Module)]
 public static class Parser
