@@ -140,7 +140,6 @@ namespace TypeNovel.Lib
         /// A node of the document: a block command with its body, an inline command, or text.
         /// </summary>
         [Serializable]
-        [DebuggerDisplay("{ToString(),nq}")]
         [CompilationMapping(SourceConstructFlags.SumType)]
         public class Node
         {
@@ -232,7 +231,6 @@ namespace TypeNovel.Lib
         /// a negated expression.
         /// </summary>
         [Serializable]
-        [DebuggerDisplay("{ToString(),nq}")]
         [CompilationMapping(SourceConstructFlags.SumType)]
         public class Expr
         {
