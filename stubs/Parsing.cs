@@ -150,8 +150,8 @@ namespace FSharp.Text.Parsing
                     case Reduce:
                     {
                         int count = reductionSymbolCounts[value];
-                        Symbol first = count > 0 ? stack[stack.Count - count] : top;
-                        var range = new Tuple<Position, Position>(count > 0 ? first.Start : top.End, top.End);
+                        Position start = count > 0 ? stack[stack.Count - count].Start : top.End;
+                        var range = new Tuple<Position, Position>(start, top.End);
                         object result;
                         try
                         {
