@@ -22,7 +22,7 @@ catch (Lexer.SyntaxError e)
     Console.Error.WriteLine(e.Data0);
     return 1;
 }
-catch (Exception e) when (e.Message.StartsWith("syntax error at "))
+catch (Exception e)
 {
     Console.Error.WriteLine(e.Message);
     return 1;
