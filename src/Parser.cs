@@ -23,7 +23,7 @@ public static class Parser
     /// <summary>
     /// Builds the human-readable location for error messages. Line and columns are shifted from
     /// 0-based to 1-based: file "a.tn", lnum 2, start cnum 4 and end cnum 9 give "a.tn: line = 3,
-    /// column = 5-10".
+    /// column = 5-10". No line start is subtracted: newline sets cnum back to 0 at every line break.
     /// </summary>
     internal static string stringOfParsePos(IParseState ps)
     {
