@@ -119,7 +119,7 @@ public static class Parser
     internal static FSharpRef<int> uniqueId
     {
         // The counter is shared state. Concurrent parses can interleave ids.
-        get { return LexerSupport.LexerTables.StateCounter; }
+        get { return LexerSupport.LexerTables.UniqueIdCounter; }
     }
 
     /// <summary>
@@ -2193,13 +2193,13 @@ public static class Parser
     internal static ushort[] _fsyacc_gotos { get { return LexerSupport.LexerTables.Transitions; } }
 
     [CompilationMapping(SourceConstructFlags.Value)]
-    internal static ushort[] _fsyacc_sparseGotoTableRowOffsets { get { return LexerSupport.LexerTables.StateOffsets; } }
+    internal static ushort[] _fsyacc_sparseGotoTableRowOffsets { get { return LexerSupport.LexerTables.GotoRowOffsets; } }
 
     [CompilationMapping(SourceConstructFlags.Value)]
-    internal static ushort[] _fsyacc_stateToProdIdxsTableElements { get { return LexerSupport.LexerTables.RuleLengths; } }
+    internal static ushort[] _fsyacc_stateToProdIdxsTableElements { get { return LexerSupport.LexerTables.StateProductions; } }
 
     [CompilationMapping(SourceConstructFlags.Value)]
-    internal static ushort[] _fsyacc_stateToProdIdxsTableRowOffsets { get { return LexerSupport.LexerTables.RowOffsets; } }
+    internal static ushort[] _fsyacc_stateToProdIdxsTableRowOffsets { get { return LexerSupport.LexerTables.StateProductionRowOffsets; } }
 
     /// <summary>
     /// The number of rows in the action table.
@@ -2210,13 +2210,13 @@ public static class Parser
     internal static ushort[] _fsyacc_actionTableElements { get { return LexerSupport.LexerTables.ActionEntries; } }
 
     [CompilationMapping(SourceConstructFlags.Value)]
-    internal static ushort[] _fsyacc_actionTableRowOffsets { get { return LexerSupport.LexerTables.ProductionStarts; } }
+    internal static ushort[] _fsyacc_actionTableRowOffsets { get { return LexerSupport.LexerTables.ActionRowOffsets; } }
 
     [CompilationMapping(SourceConstructFlags.Value)]
     internal static ushort[] _fsyacc_reductionSymbolCounts { get { return LexerSupport.LexerTables.ProductionSizes; } }
 
     [CompilationMapping(SourceConstructFlags.Value)]
-    internal static ushort[] _fsyacc_productionToNonTerminalTable { get { return LexerSupport.LexerTables.StateGroups; } }
+    internal static ushort[] _fsyacc_productionToNonTerminalTable { get { return LexerSupport.LexerTables.ProductionNonTerminals; } }
 
     [CompilationMapping(SourceConstructFlags.Value)]
     internal static ushort[] _fsyacc_immediateActions { get { return LexerSupport.LexerTables.DefaultActions; } }

@@ -19,18 +19,18 @@ namespace App.Lexing
                 41,43,8,65535,11,24,19,24,25,26,36,37,39,40,41,45,46,47,53,54 };
 
             // fsyacc's _fsyacc_sparseGotoTableRowOffsets
-            internal static readonly ushort[] StateOffsets = new ushort[] {
+            internal static readonly ushort[] GotoRowOffsets = new ushort[] {
                 0,1,3,6,9,12,15,18,21,24,33,35,38,47,49 };
 
             // fsyacc's _fsyacc_stateToProdIdxsTableElements
-            internal static readonly ushort[] RuleLengths = new ushort[] {
+            internal static readonly ushort[] StateProductions = new ushort[] {
                 1,0,1,0,3,1,2,4,1,2,3,4,9,10,1,4,1,5,1,6,1,7,1,8,3,9,10,11,3,9,10,11,4,9,10,11,17,3,9,10,11,2,9,
                 10,1,9,1,10,1,10,1,12,1,12,2,12,17,1,12,1,13,1,14,1,16,1,17,1,17,3,18,19,20,1,18,3,19,20,22,1,19,
                 2,20,22,1,20,1,21,1,22,1,23,1,23,1,23,1,24,1,24,1,24,2,25,26,1,25,2,26,28,1,26,1,27,1,28,1,28,1,
                 29,1,30,1,31,1,32,1,33,1,34,1,34 };
 
             // fsyacc's _fsyacc_stateToProdIdxsTableRowOffsets
-            internal static readonly ushort[] RowOffsets = new ushort[] {
+            internal static readonly ushort[] StateProductionRowOffsets = new ushort[] {
                 0,2,4,8,10,14,16,18,20,22,24,28,32,37,41,44,46,48,50,52,54,57,59,61,63,65,67,69,73,75,79,81,84,86,
                 88,90,92,94,96,98,100,102,105,107,110,112,114,116,118,120,122,124,126,128,130 };
 
@@ -48,7 +48,7 @@ namespace App.Lexing
                 16418 };
 
             // fsyacc's _fsyacc_actionTableRowOffsets
-            internal static readonly ushort[] ProductionStarts = new ushort[] {
+            internal static readonly ushort[] ActionRowOffsets = new ushort[] {
                 0,1,2,8,9,16,17,18,19,20,21,23,30,33,35,36,37,39,40,42,49,52,53,54,55,56,63,64,68,69,72,73,77,78,
                 79,80,82,89,90,92,99,100,108,109,112,113,114,121,122,123,124,125,126,127,134 };
 
@@ -57,7 +57,7 @@ namespace App.Lexing
                 1,1,2,0,2,1,1,1,1,7,8,4,4,1,1,0,1,3,2,3,4,1,3,3,3,2,3,1,3,1,1,1,1,1,2 };
 
             // fsyacc's _fsyacc_productionToNonTerminalTable
-            internal static readonly ushort[] StateGroups = new ushort[] {
+            internal static readonly ushort[] ProductionNonTerminals = new ushort[] {
                 0,1,1,2,2,3,3,3,3,4,4,4,5,6,7,8,8,8,9,9,9,10,10,11,11,12,12,13,13,14,14,14,14,14,14 };
 
             // fsyacc's _fsyacc_immediateActions
@@ -67,7 +67,7 @@ namespace App.Lexing
                 16404,16405,16406,65535,65535,16407,65535,65535,16408,65535,16409,65535,16410,16411,65535,16412,
                 16413,16414,16415,16416,16417,65535,16418 };
 
-            internal static readonly FSharpRef<int> StateCounter = new FSharpRef<int>(DefaultSettings.InitCounter);
+            internal static readonly FSharpRef<int> UniqueIdCounter = new FSharpRef<int>(DefaultSettings.InitCounter);
         }
     }
 }
