@@ -2149,38 +2149,14 @@ public static class Parser
     {
         switch (t.Tag)
         {
-            case 15: {
-                    var obj = (token.LAST_TEXT)t;
-                    return (object)(obj.item);
-                }
-            case 16: {
-                    var obj = (token.INLINE_IDENT)t;
-                    return (object)(obj.item);
-                }
-            case 17: {
-                    var obj = (token.BLOCK_IDENT)t;
-                    return (object)(obj.item);
-                }
-            case 18: {
-                    var obj = (token.IDENT)t;
-                    return (object)(obj.item);
-                }
-            case 19: {
-                    var obj = (token.TEXT)t;
-                    return (object)(obj.item);
-                }
-            case 20: {
-                    var obj = (token.STRING)t;
-                    return (object)(obj.item);
-                }
-            case 21: {
-                    var obj = (token.FLOAT)t;
-                    return (object)(obj.item);
-                }
-            case 22: {
-                    var obj = (token.INT)t;
-                    return (object)(obj.item);
-                }
+            case 15: return ((token.LAST_TEXT)t).item;
+            case 16: return ((token.INLINE_IDENT)t).item;
+            case 17: return ((token.BLOCK_IDENT)t).item;
+            case 18: return ((token.IDENT)t).item;
+            case 19: return ((token.TEXT)t).item;
+            case 20: return ((token.STRING)t).item;
+            case 21: return ((token.FLOAT)t).item;
+            case 22: return ((token.INT)t).item;
             default: return null;
         }
     }
@@ -2277,7 +2253,7 @@ public static class Parser
             // Accepting throws Accept carrying the node list. This exception is how Interpret
             // hands the final value back to start.
             Microsoft.FSharp.Collections.FSharpList<TypeNovel.Lib.Types.Node> _1 = ((Microsoft.FSharp.Collections.FSharpList<TypeNovel.Lib.Types.Node>)(parseState.GetInput(1)));
-            throw (new Accept(((object)(_1))));
+            throw (new Accept(_1));
         }
     }
 
@@ -2288,7 +2264,7 @@ public static class Parser
         public override object Invoke(IParseState parseState)
         {
             Microsoft.FSharp.Collections.FSharpList<TypeNovel.Lib.Types.Node> _1 = ((Microsoft.FSharp.Collections.FSharpList<TypeNovel.Lib.Types.Node>)(parseState.GetInput(1)));
-            return ((object)(_1));
+            return _1;
         }
     }
 
@@ -2335,7 +2311,7 @@ public static class Parser
         public override object Invoke(IParseState parseState)
         {
             TypeNovel.Lib.Types.Node _1 = ((TypeNovel.Lib.Types.Node)(parseState.GetInput(1)));
-            return ((object)(_1));
+            return _1;
         }
     }
 
@@ -2346,7 +2322,7 @@ public static class Parser
         public override object Invoke(IParseState parseState)
         {
             TypeNovel.Lib.Types.Node _1 = ((TypeNovel.Lib.Types.Node)(parseState.GetInput(1)));
-            return ((object)(_1));
+            return _1;
         }
     }
 
@@ -2357,7 +2333,7 @@ public static class Parser
         public override object Invoke(IParseState parseState)
         {
             TypeNovel.Lib.Types.Node _1 = ((TypeNovel.Lib.Types.Node)(parseState.GetInput(1)));
-            return ((object)(_1));
+            return _1;
         }
     }
 
@@ -2390,7 +2366,7 @@ public static class Parser
             Microsoft.FSharp.Collections.FSharpList<TypeNovel.Lib.Types.Node> _6 = ((Microsoft.FSharp.Collections.FSharpList<TypeNovel.Lib.Types.Node>)(parseState.GetInput(6)));
             // Each block node draws a fresh id from the shared counter. Ids keep rising across
             // parses because the counter is never reset here.
-            return ((object)(TypeNovel.Lib.Types.Node.NewBlockNode(_1, _3, _6, Parser.range(parseState), new TypeNovel.Lib.Types.NodePos(Parser.genUniqueId(), 1, 1, 0, 0))));
+            return TypeNovel.Lib.Types.Node.NewBlockNode(_1, _3, _6, Parser.range(parseState), new TypeNovel.Lib.Types.NodePos(Parser.genUniqueId(), 1, 1, 0, 0));
         }
     }
 
@@ -2406,7 +2382,7 @@ public static class Parser
             TypeNovel.Lib.Types.Node _7 = ((TypeNovel.Lib.Types.Node)(parseState.GetInput(7)));
             // The trailing node in slot 7 goes after the children in slot 6, so children stay in
             // source order.
-            return ((object)(TypeNovel.Lib.Types.Node.NewBlockNode(_1, _3, (Operators.op_Append(_6, Microsoft.FSharp.Collections.FSharpList<TypeNovel.Lib.Types.Node>.Cons(_7, Microsoft.FSharp.Collections.ListModule.Empty<TypeNovel.Lib.Types.Node>()))), Parser.range(parseState), new TypeNovel.Lib.Types.NodePos(Parser.genUniqueId(), 1, 1, 0, 0))));
+            return TypeNovel.Lib.Types.Node.NewBlockNode(_1, _3, (Operators.op_Append(_6, Microsoft.FSharp.Collections.FSharpList<TypeNovel.Lib.Types.Node>.Cons(_7, Microsoft.FSharp.Collections.ListModule.Empty<TypeNovel.Lib.Types.Node>()))), Parser.range(parseState), new TypeNovel.Lib.Types.NodePos(Parser.genUniqueId(), 1, 1, 0, 0));
         }
     }
 
@@ -2419,7 +2395,7 @@ public static class Parser
             string _1 = ((string)(parseState.GetInput(1)));
             Microsoft.FSharp.Collections.FSharpList<TypeNovel.Lib.Types.Expr> _3 = ((Microsoft.FSharp.Collections.FSharpList<TypeNovel.Lib.Types.Expr>)(parseState.GetInput(3)));
             // A block with no body still gets an empty child list, not null.
-            return ((object)(TypeNovel.Lib.Types.Node.NewBlockNode(_1, _3, Microsoft.FSharp.Collections.ListModule.Empty<TypeNovel.Lib.Types.Node>(), Parser.range(parseState), new TypeNovel.Lib.Types.NodePos(Parser.genUniqueId(), 1, 1, 0, 0))));
+            return TypeNovel.Lib.Types.Node.NewBlockNode(_1, _3, Microsoft.FSharp.Collections.ListModule.Empty<TypeNovel.Lib.Types.Node>(), Parser.range(parseState), new TypeNovel.Lib.Types.NodePos(Parser.genUniqueId(), 1, 1, 0, 0));
         }
     }
 
@@ -2432,7 +2408,7 @@ public static class Parser
             string _1 = ((string)(parseState.GetInput(1)));
             Microsoft.FSharp.Collections.FSharpList<TypeNovel.Lib.Types.Expr> _3 = ((Microsoft.FSharp.Collections.FSharpList<TypeNovel.Lib.Types.Expr>)(parseState.GetInput(3)));
             // Annotation nodes take a fresh id just as block nodes do. Text nodes get none.
-            return ((object)(TypeNovel.Lib.Types.Node.NewAnnotNode(_1, _3, Parser.range(parseState), new TypeNovel.Lib.Types.NodePos(Parser.genUniqueId(), 1, 1, 0, 0))));
+            return TypeNovel.Lib.Types.Node.NewAnnotNode(_1, _3, Parser.range(parseState), new TypeNovel.Lib.Types.NodePos(Parser.genUniqueId(), 1, 1, 0, 0));
         }
     }
 
@@ -2443,7 +2419,7 @@ public static class Parser
         public override object Invoke(IParseState parseState)
         {
             string _1 = ((string)(parseState.GetInput(1)));
-            return ((object)(TypeNovel.Lib.Types.Node.NewTextNode(_1, Parser.range(parseState))));
+            return TypeNovel.Lib.Types.Node.NewTextNode(_1, Parser.range(parseState));
         }
     }
 
@@ -2454,7 +2430,7 @@ public static class Parser
         public override object Invoke(IParseState parseState)
         {
             string _1 = ((string)(parseState.GetInput(1)));
-            return ((object)(TypeNovel.Lib.Types.Node.NewTextNode(_1, Parser.range(parseState))));
+            return TypeNovel.Lib.Types.Node.NewTextNode(_1, Parser.range(parseState));
         }
     }
 
@@ -2558,7 +2534,7 @@ public static class Parser
             string _1 = ((string)(parseState.GetInput(1)));
             TypeNovel.Lib.Types.Expr _3 = ((TypeNovel.Lib.Types.Expr)(parseState.GetInput(3)));
             // Slot 1 is the key, slot 2 the colon, and slot 3 the value.
-            return ((object)(new Tuple<string, TypeNovel.Lib.Types.Expr>(_1, _3)));
+            return new Tuple<string, TypeNovel.Lib.Types.Expr>(_1, _3);
         }
     }
 
@@ -2570,7 +2546,7 @@ public static class Parser
         {
             string _1 = ((string)(parseState.GetInput(1)));
             TypeNovel.Lib.Types.Expr _3 = ((TypeNovel.Lib.Types.Expr)(parseState.GetInput(3)));
-            return ((object)(new Tuple<string, TypeNovel.Lib.Types.Expr>(_1, _3)));
+            return new Tuple<string, TypeNovel.Lib.Types.Expr>(_1, _3);
         }
     }
 
@@ -2591,7 +2567,7 @@ public static class Parser
         public override object Invoke(IParseState parseState)
         {
             Microsoft.FSharp.Collections.FSharpList<TypeNovel.Lib.Types.Expr> _2 = ((Microsoft.FSharp.Collections.FSharpList<TypeNovel.Lib.Types.Expr>)(parseState.GetInput(2)));
-            return ((object)(TypeNovel.Lib.Types.Expr.NewListExpr(_2)));
+            return TypeNovel.Lib.Types.Expr.NewListExpr(_2);
         }
     }
 
@@ -2625,7 +2601,7 @@ public static class Parser
         public override object Invoke(IParseState parseState)
         {
             string _1 = ((string)(parseState.GetInput(1)));
-            return ((object)(TypeNovel.Lib.Types.Expr.NewStrExpr(_1)));
+            return TypeNovel.Lib.Types.Expr.NewStrExpr(_1);
         }
     }
 
@@ -2638,7 +2614,7 @@ public static class Parser
             // The lexer data for INT is boxed, so this unboxing cast requires the lexer to produce
             // a 32-bit int for this token.
             int _1 = ((int)(parseState.GetInput(1)));
-            return ((object)(TypeNovel.Lib.Types.Expr.NewIntExpr(_1)));
+            return TypeNovel.Lib.Types.Expr.NewIntExpr(_1);
         }
     }
 
@@ -2650,7 +2626,7 @@ public static class Parser
         {
             // As with INT, the FLOAT payload must be a boxed double, or this cast throws.
             double _1 = ((double)(parseState.GetInput(1)));
-            return ((object)(TypeNovel.Lib.Types.Expr.NewFloatExpr(_1)));
+            return TypeNovel.Lib.Types.Expr.NewFloatExpr(_1);
         }
     }
 
@@ -2661,7 +2637,7 @@ public static class Parser
         public override object Invoke(IParseState parseState)
         {
             TypeNovel.Lib.Types.Expr _1 = ((TypeNovel.Lib.Types.Expr)(parseState.GetInput(1)));
-            return ((object)(_1));
+            return _1;
         }
     }
 
@@ -2672,7 +2648,7 @@ public static class Parser
         public override object Invoke(IParseState parseState)
         {
             TypeNovel.Lib.Types.Expr _1 = ((TypeNovel.Lib.Types.Expr)(parseState.GetInput(1)));
-            return ((object)(_1));
+            return _1;
         }
     }
 
@@ -2685,7 +2661,7 @@ public static class Parser
             TypeNovel.Lib.Types.Expr _2 = ((TypeNovel.Lib.Types.Expr)(parseState.GetInput(2)));
             // Slot 1 is the MINUS token. Negation stays a wrapper node around the inner expression
             // and is not folded into the number.
-            return ((object)(TypeNovel.Lib.Types.Expr.NewNegOpExpr(_2)));
+            return TypeNovel.Lib.Types.Expr.NewNegOpExpr(_2);
         }
     }
 
@@ -2695,7 +2671,7 @@ public static class Parser
     {
         // Argument order must match the Tables constructor exactly. These arrays are positional,
         // and a swap would still compile but parse wrongly.
-        return (new Tables<token>(_fsyacc_reductions(), _fsyacc_endOfInputTag, (FSharpFunc<token, int>)(new TokenToTagFunction()), (FSharpFunc<token, object>)(new TokenToDataFunction()), _fsyacc_actionTableElements, _fsyacc_actionTableRowOffsets, _fsyacc_reductionSymbolCounts, _fsyacc_immediateActions, _fsyacc_gotos, _fsyacc_sparseGotoTableRowOffsets, _fsyacc_stateToProdIdxsTableElements, _fsyacc_stateToProdIdxsTableRowOffsets, _fsyacc_productionToNonTerminalTable, (FSharpFunc<ParseErrorContext<token>, Unit>)(new ParseErrorHandler()), 26, _fsyacc_tagOfErrorTerminal));
+        return (new Tables<token>(_fsyacc_reductions(), _fsyacc_endOfInputTag, new TokenToTagFunction(), new TokenToDataFunction(), _fsyacc_actionTableElements, _fsyacc_actionTableRowOffsets, _fsyacc_reductionSymbolCounts, _fsyacc_immediateActions, _fsyacc_gotos, _fsyacc_sparseGotoTableRowOffsets, _fsyacc_stateToProdIdxsTableElements, _fsyacc_stateToProdIdxsTableRowOffsets, _fsyacc_productionToNonTerminalTable, new ParseErrorHandler(), 26, _fsyacc_tagOfErrorTerminal));
     }
 
     #region Closures
