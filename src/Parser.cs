@@ -174,20 +174,20 @@ public static class Parser
     /// <summary>
     /// Same rules as CompareTokenPayloads, except NaN is ordered by the supplied comparer.
     /// </summary>
-    internal static int CompareTokenPayloadsWith(System.Collections.IComparer comp, token @this, token objTemp, Unit unitVar)
+    internal static int CompareTokenPayloadsWith(System.Collections.IComparer comp, token @this, token obj, Unit unitVar)
     {
         switch (@this.Tag)
         {
-            case 15: return string.CompareOrdinal(((token.LAST_TEXT)@this).item, ((token.LAST_TEXT)objTemp).item);
-            case 16: return string.CompareOrdinal(((token.INLINE_IDENT)@this).item, ((token.INLINE_IDENT)objTemp).item);
-            case 17: return string.CompareOrdinal(((token.BLOCK_IDENT)@this).item, ((token.BLOCK_IDENT)objTemp).item);
-            case 18: return string.CompareOrdinal(((token.IDENT)@this).item, ((token.IDENT)objTemp).item);
-            case 19: return string.CompareOrdinal(((token.TEXT)@this).item, ((token.TEXT)objTemp).item);
-            case 20: return string.CompareOrdinal(((token.STRING)@this).item, ((token.STRING)objTemp).item);
+            case 15: return string.CompareOrdinal(((token.LAST_TEXT)@this).item, ((token.LAST_TEXT)obj).item);
+            case 16: return string.CompareOrdinal(((token.INLINE_IDENT)@this).item, ((token.INLINE_IDENT)obj).item);
+            case 17: return string.CompareOrdinal(((token.BLOCK_IDENT)@this).item, ((token.BLOCK_IDENT)obj).item);
+            case 18: return string.CompareOrdinal(((token.IDENT)@this).item, ((token.IDENT)obj).item);
+            case 19: return string.CompareOrdinal(((token.TEXT)@this).item, ((token.TEXT)obj).item);
+            case 20: return string.CompareOrdinal(((token.STRING)@this).item, ((token.STRING)obj).item);
             case 21:
                 {
                     double x = ((token.FLOAT)@this).item;
-                    double y = ((token.FLOAT)objTemp).item;
+                    double y = ((token.FLOAT)obj).item;
                     if (x < y) return -1;
                     if (x > y) return 1;
                     if (x == y) return 0;
@@ -196,7 +196,7 @@ public static class Parser
             case 22:
                 {
                     int x = ((token.INT)@this).item;
-                    int y = ((token.INT)objTemp).item;
+                    int y = ((token.INT)obj).item;
                     if (x < y) return -1;
                     return x > y ? 1 : 0;
                 }
@@ -1172,7 +1172,7 @@ public static class Parser
             case 21: return tokenId.TOKEN_FLOAT;
             case 22: return tokenId.TOKEN_INT;
             case 23: return tokenId.TOKEN_error;
-            case 25 + 0: return tokenId.TOKEN_end_of_input;
+            case 25: return tokenId.TOKEN_end_of_input;
             default: throw (new Exception("tokenTagToTokenId: bad token"));
         }
     }
