@@ -43,8 +43,8 @@ public static partial class Lexer {
         /// only when the earlier ones are equal.
         /// </summary>
         public int CompareTo(LexerContext obj) {
-            if ((object)this != null) {
-                if ((object)obj != null) {
+            if (this != null) {
+                if (obj != null) {
                     int modeOrder = this.CurrentMode.CompareTo(obj.CurrentMode, LanguagePrimitives.GenericComparer);
                     if (modeOrder < 0) {
                         return modeOrder;
@@ -72,7 +72,7 @@ public static partial class Lexer {
                 }
             }
             else {
-                if ((object)obj != null) {
+                if (obj != null) {
                     return -1;
                 }
                 else {
@@ -92,8 +92,8 @@ public static partial class Lexer {
         /// </summary>
         public int CompareTo(object obj, IComparer comp) {
             LexerContext other = (LexerContext)obj;
-            if ((object)this != null) {
-                if ((object)other != null) {
+            if (this != null) {
+                if (other != null) {
                     int modeOrder = this.CurrentMode.CompareTo(other.CurrentMode, comp);
                     if (modeOrder < 0) {
                         return modeOrder;
@@ -124,7 +124,7 @@ public static partial class Lexer {
                 }
             }
             else {
-                if ((object)other != null) {
+                if (other != null) {
                     return -1;
                 }
                 else {
@@ -137,7 +137,7 @@ public static partial class Lexer {
         /// the bits, so contexts differing only in one depth usually hash apart.
         /// </summary>
         public int GetHashCode(IEqualityComparer comp) {
-            if ((object)this != null) {
+            if (this != null) {
                 int num = 0;
                 // Starting from zero, the shift terms vanish on this first step, so for example a
                 // curly depth of 2 gives -1640531525.
@@ -158,7 +158,7 @@ public static partial class Lexer {
         /// equal contexts always compare as 0.
         /// </summary>
         public bool Equals(object obj, IEqualityComparer comp) {
-            if ((object)this != null) {
+            if (this != null) {
                 LexerContext other = (obj as LexerContext);
                 if (other != null) {
                     if ((this.CurrentMode).Equals(other.CurrentMode, comp)) {
@@ -178,7 +178,7 @@ public static partial class Lexer {
                 }
             }
             else {
-                return (object)obj == null;
+                return obj == null;
             }
         }
         /// <summary>
@@ -186,8 +186,8 @@ public static partial class Lexer {
         /// will no longer be found under its old hash.
         /// </summary>
         public bool Equals(LexerContext obj) {
-            if ((object)this != null) {
-                if ((object)obj != null) {
+            if (this != null) {
+                if (obj != null) {
                     if (this.CurrentMode.Equals(obj.CurrentMode)) {
                         if (this.ParenDepth == obj.ParenDepth) {
                             return this.CurlDepth == obj.CurlDepth;
@@ -205,7 +205,7 @@ public static partial class Lexer {
                 }
             }
             else {
-                return (object)obj == null;
+                return obj == null;
             }
         }
         public sealed override bool Equals(object obj) {

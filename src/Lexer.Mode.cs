@@ -103,20 +103,18 @@ public static partial class Lexer {
         /// sorting before any instance.
         /// </summary>
         public int CompareTo(LexerMode obj) {
-            if ((object)this != null)
+            if (this != null)
             {
-                if ((object)obj != null)
+                if (obj != null)
                 {
-                    int index1 = this._tag;
-                    int index2 = obj._tag;
                     // The tags are 0 to 3, so subtracting them cannot overflow; only the sign of
                     // the result carries meaning.
-                    return index1 == index2 ? 0 : index1 - index2;
+                    return this._tag == obj._tag ? 0 : this._tag - obj._tag;
                 }
                 else return 1;
             }
             else
-                return (object)obj != null ? -1 : 0;
+                return obj != null ? -1 : 0;
         }
         /// <summary>
         /// A non-LexerMode argument makes the cast throw instead of returning an ordering.
@@ -129,59 +127,53 @@ public static partial class Lexer {
         /// </summary>
         public int CompareTo(object obj, IComparer comp) {
             LexerMode other = (LexerMode)obj;
-            if ((object)this != null)
+            if (this != null)
             {
-                if ((object)other != null)
+                if (other != null)
                 {
-                    int index1 = this._tag;
-                    int index2 = other._tag;
-                    return index1 == index2 ? 0 : index1 - index2;
+                    return this._tag == other._tag ? 0 : this._tag - other._tag;
                 }
                 else
                     return 1;
             }
             else
-                return (object)other != null ? -1 : 0;
+                return other != null ? -1 : 0;
         }
         /// <summary>
         /// The hash is just the tag, so the four modes hash to 0 to 3 and equal modes always agree.
         /// </summary>
         public int GetHashCode(IEqualityComparer comp) {
-            return (object)this != null ? this._tag : 0;
+            return this != null ? this._tag : 0;
         }
         public sealed override int GetHashCode() {
             return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
         }
         public bool Equals(object obj, IEqualityComparer comp) {
-            if ((object)this != null)
+            if (this != null)
             {
                 LexerMode other = obj as LexerMode;
                 if (other != null)
                 {
-                    int tag1 = this._tag;
-                    int tag2 = other._tag;
-                    return tag1 == tag2;
+                    return this._tag == other._tag;
                 }
                 else
                     return false;
             }
             else
-                return (object)obj == null;
+                return obj == null;
         }
         public bool Equals(LexerMode obj) {
-            if ((object)this != null)
+            if (this != null)
             {
-                if ((object)obj != null)
+                if (obj != null)
                 {
-                    int tag1 = this._tag;
-                    int tag2 = obj._tag;
-                    return tag1 == tag2;
+                    return this._tag == obj._tag;
                 }
                 else
                     return false;
             }
             else
-                return (object)obj == null;
+                return obj == null;
         }
 
         /// <summary>
