@@ -269,8 +269,7 @@ public static partial class Lexer
                     // dropped.
                     if (context.mode.Equals(LexerMode.TextMode))
                     {
-                        var lexeme = LexBuffer<char>.LexemeString(lexbuf);
-                        buff.Append(lexeme);
+                        add_buff(lexeme(lexbuf));
                     }
                     return token(lexbuf);
                 case 1:
