@@ -150,14 +150,13 @@ public static class Parser
             case 20: return string.CompareOrdinal(((token.STRING)@this).item, ((token.STRING)obj).item);
             case 21:
                 {
-                    System.Collections.IComparer comparer = LanguagePrimitives.GenericComparer;
                     double x = ((token.FLOAT)@this).item;
                     double y = ((token.FLOAT)obj).item;
                     if (x < y) return -1;
                     if (x > y) return 1;
                     // Only NaN reaches past these checks, and it is left to the generic comparer.
                     if (x == y) return 0;
-                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(comparer, x, y);
+                    return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<double>(LanguagePrimitives.GenericComparer, x, y);
                 }
             case 22:
                 {
