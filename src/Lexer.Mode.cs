@@ -7,6 +7,7 @@ using Microsoft.FSharp.Core;
 public static partial class Lexer {
     /* Lexer modes: determines which tokens are legal */
     [Serializable]
+    [CompilationMapping(SourceConstructFlags.SumType)]
     public sealed class LexerMode : IEquatable<LexerMode>, IStructuralEquatable, IComparable<LexerMode>, IComparable, IStructuralComparable {
         /// <summary>
         /// A closed set of four modes, each held as a single shared instance; the tag 0 to 3 alone

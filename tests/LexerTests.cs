@@ -51,4 +51,11 @@ public class LexerTests
     {
         Assert.Equal("illegal backslash escape:q", Assert.Throws<Exception>(() => Lex("@x(\"a\\q\")")).Message);
     }
+
+    [Fact]
+    public void A_mode_and_a_context_print_as_fsharp_values()
+    {
+        Assert.Equal("InlineMode", Lexer.LexerMode.InlineMode.ToString());
+        Assert.Equal("{ mode = TextMode\n  parenOpen = 1\n  curlOpen = 2 }", new Lexer.LexerContext(Lexer.LexerMode.TextMode, 1, 2).ToString());
+    }
 }
